@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public partial class Rotate : MonoBehaviour {
+	public void Start(){
+		// Random start offset of up to one second's turn, so copies don't spin in step.
+		transform.Rotate(speed * Random.Range(0f, 1f));
+	}
+	public void Update () {
+		transform.Rotate(speed * Time.deltaTime);
+	}
+}
