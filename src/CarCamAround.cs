@@ -7,6 +7,9 @@ public partial class CarCamAround : MonoBehaviour
     public float rotationDamping = 3.0f;
     private Vector3 lastPos = Vector3.zero;
     private Vector3 currentVelocity = Vector3.zero;
+	public Transform target;
+	private float rot;
+	private float wantedRotationAngle;
 
 	//Rotate around a target
 	public void LateUpdate ()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 public partial class RevMobSampleAppJavaScript : MonoBehaviour {
 	
 	public Dictionary <string,string> APP_IDS = new Dictionary<string,string>();
+	private RevMob revmob;
 	
 	/// <summary>
 	/// Filled in Awake so the map exists before OnGUI can start a session.

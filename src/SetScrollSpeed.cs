@@ -5,6 +5,9 @@ using UnityEngine;
 /// EnvScroll.shader. What synch's the cubemaps with each other in the Backdrop shader.
 /// </summary>
 public partial class SetScrollSpeed : MonoBehaviour {
+	public float speed;
+	public bool flipDirection;
+	private float timer;
 	
 	/// <summary>
 	/// Update is called once per frame.
