@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CarCamAround : MonoBehaviour
+public class CarCamAround : MonoBehaviour
 {
     public float distance = 5.0f;
     public float heightDamping = 2.0f;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class RevMobSampleAppJavaScript : MonoBehaviour {
+public class RevMobSampleAppJavaScript : MonoBehaviour {
 	
 	public Dictionary <string,string> APP_IDS = new Dictionary<string,string>();
 	private RevMob revmob;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Rotate : MonoBehaviour {
+public class Rotate : MonoBehaviour {
 	public Vector3 speed;
 	public void Start(){
 		// Random start offset of up to one second's turn, so copies don't spin in step.

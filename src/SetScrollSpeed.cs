@@ -4,7 +4,7 @@ using UnityEngine;
 /// Script to be appliad to any object who's cubemap you'd like to toggle the _EnvTimer of the
 /// EnvScroll.shader. What synch's the cubemaps with each other in the Backdrop shader.
 /// </summary>
-public partial class SetScrollSpeed : MonoBehaviour {
+public class SetScrollSpeed : MonoBehaviour {
 	public float speed;
 	public bool flipDirection;
 	private float timer;
