@@ -28,14 +28,14 @@ public class CarCamAround : MonoBehaviour
 		wantedRotationAngle = -45 - rot * 30;
 		
 		// Fixed world height, regardless of the target's height.
-		float hDist = 1.25f;
+		float wantedHeight = 1.25f;
 
 		float currentRotationAngle = transform.eulerAngles.y;
 		float currentHeight = transform.position.y;
 		currentRotationAngle = wantedRotationAngle;
 
 		// Damp the height
-		currentHeight = Mathf.Lerp(currentHeight, hDist, heightDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 
 		// Convert the angle into a rotation
 		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
